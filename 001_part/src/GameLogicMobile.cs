@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameLogicMobile : MonoBehaviour
+{
+	public static bool isPaused;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class TutorialFOG : MonoBehaviour
+{
+	public static bool weaponMenuTouched;
+	public static bool statsMenuTouched;
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// A score, as ScoresCallback receives it.
+/// </summary>
+public class FOGScore
+{
+}

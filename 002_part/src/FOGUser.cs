@@ -1,0 +1,6 @@
+/// <summary>
+/// A user, as UserCallback receives it.
+/// </summary>
+public class FOGUser
+{
+}
