@@ -159,15 +159,16 @@ public class HUDManagerTests : SceneTest
 	}
 
 	[Theory]
-	[InlineData("Retry")]
-	[InlineData("NextLevel")]
-	public void NavigationLoadsNothingWithoutAnAdManager(string method)
+	[InlineData("Retry", 2)]
+	[InlineData("NextLevel", 3)]
+	public void NavigationLoadsAtOnceWithoutAnAdManager(string method, int level)
 	{
 		scene.Start();
 		Object.Destroy(scene.adManager.gameObject);
 		Tap(method);
-		Assert.True(hud.loadingScreen.activeSelf);
-		Assert.True(hud);
+		Assert.Equal(level, Application.loadedLevel);
+		Assert.False(hud);
+		Assert.DoesNotContain("showAd", output.ToString());
 	}
 
 	[Fact]

@@ -229,6 +229,8 @@ public class HUDManager : MonoBehaviour
 				Application.LoadLevel(levelID);
 			});
 		}
+		else
+			Application.LoadLevel(levelID);
 	}
 	
 	public void PlayMoreGames()
@@ -245,8 +247,8 @@ public class HUDManager : MonoBehaviour
         loadingScreen.SetActive(true);
         //show ads
         AdManager ad = FindObjectOfType(typeof(AdManager)) as AdManager;
-        // The scene loads only from the ad's completion callback, after the loading screen is
-        // shown.
+        // The scene loads from the ad's completion callback, after the loading screen is shown,
+        // or at once when the scene has no ad manager.
         if (ad != null)
         {
             ad.ShowAd(() =>
@@ -254,6 +256,8 @@ public class HUDManager : MonoBehaviour
                           Application.LoadLevel(levelID);
                       });
         }
+        else
+            Application.LoadLevel(levelID);
     }
 
 	private PlayerControllerMobile FindPlayerInput()
