@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class InHouseAd : IDisposable
 {
-    private static class DummyNestedClass
+    private static class InstanceHolder
     {
         internal static readonly InHouseAd INSTANCE = new InHouseAd();
     }
@@ -11,7 +11,7 @@ public class InHouseAd : IDisposable
     /// <summary>
     /// Singleton instance getter.
     /// </summary>
-    public static InHouseAd Instance { get => DummyNestedClass.INSTANCE; }
+    public static InHouseAd Instance { get => InstanceHolder.INSTANCE; }
 
     /// <summary>
     /// The java class instance.
