@@ -157,21 +157,21 @@ public class HUDManager : MonoBehaviour
 		}
 	}
 
-	public void ShowMessage(string message, float _duration, bool forward)
+	public void ShowMessage(string message, float duration, bool forward)
 	{
-		TweenAlpha m_alphaFader = messageContainer.GetComponent<TweenAlpha>();
+		TweenAlpha alphaFader = messageContainer.GetComponent<TweenAlpha>();
 		messageContainer.text = message;
 		// Reset first, so a repeated message restarts its fade instead of continuing from the
 		// current alpha.
-		m_alphaFader.ResetToBeginning();
-		m_alphaFader.duration = _duration;
+		alphaFader.ResetToBeginning();
+		alphaFader.duration = duration;
 		if (forward)
 		{
-			m_alphaFader.PlayForward();
+			alphaFader.PlayForward();
 		}
 		else
 		{
-			m_alphaFader.PlayReverse();
+			alphaFader.PlayReverse();
 		}
 	}
 
