@@ -33,7 +33,7 @@ public class InHouseAd : IDisposable
         if (Application.platform != RuntimePlatform.Android)
             return;
         else
-        m_plugin = new AndroidJavaObject("com.melderex.inhousead.Advert",(int)platform);
+            m_plugin = new AndroidJavaObject("com.melderex.inhousead.Advert",(int)platform);
 
     }
 
